@@ -96,11 +96,11 @@ namespace FLAT
                     }
                 }
             };
-            downloadFLATVersion.DownloadStringAsync(new Uri("https://www.flat-updates.example/Windows/FLAT/download/versionFLAT.txt"));
+            downloadFLATVersion.DownloadStringAsync(new Uri(new Uri(Settings.Default.UpdateServer), "Windows/FLAT/download/versionFLAT.txt"));
 
             // The banner page loads only after the update request has been started, so the two
             // requests run independently.
-            webBrowser1.Url = new Uri("https://www.flat-updates.example/flatadvert.html");
+            webBrowser1.Url = new Uri(new Uri(Settings.Default.UpdateServer), "flatadvert.html");
         }
 
         private void frametimeToolStripButton_Click(object sender, EventArgs e)
