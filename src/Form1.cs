@@ -33,6 +33,7 @@ namespace FLAT
         public Form1()
         {
             InitializeComponent();
+            dockPanelMain.Theme = new VS2005Theme();
         }
 
         private void Form1_Shown(object sender, EventArgs e)
