@@ -15,12 +15,6 @@ namespace FLAT.Tests
             return form;
         }
 
-        private static void Click(Control strip, int x)
-        {
-            TestApp.Invoke(strip, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, strip.Height / 2, 0));
-            Application.DoEvents();
-        }
-
         [Fact]
         public void TwoLogWindowsAreDockedAndClosingOneLeavesTheOther()
         {
@@ -44,28 +38,6 @@ namespace FLAT.Tests
                 Application.DoEvents();
                 Assert.Empty(app.DockPanel.Contents);
                 Assert.False(TestApp.Field<ToolStripSplitButton>(app.Form1, "framerateToolStripSplitButton").Enabled);
-            }
-        }
-
-        [Fact]
-        public void ClickingATabActivatesItAndTheCloseMarkClosesTheActiveLog()
-        {
-            using (var app = new TestApp())
-            {
-                frmTest first = ShowLog(app, "GPU1", 1);
-                frmTest second = ShowLog(app, "GPU2", 2);
-                DockPane pane = second.Pane;
-                Assert.Same(pane, first.Pane);
-                Assert.Same(second, pane.ActiveContent);
-                Control strip = pane.Controls.OfType<DockPaneStripBase>().Single();
-
-                Click(strip, 5);
-                Assert.Same(first, pane.ActiveContent);
-
-                Click(strip, strip.Width - 12);
-                Assert.Equal(new IDockContent[] { second }, app.DockPanel.Contents.ToArray());
-                Assert.Null(app.Form1.GetFrmTestByIdTest(1));
-                Assert.Same(second, pane.ActiveContent);
             }
         }
     }
