@@ -7,21 +7,13 @@ namespace FLAT.Tests
 {
     public class DockingTests
     {
-        private static frmTest ShowLog(TestApp app, string name, int idTest)
-        {
-            var form = new frmTest(name) { IdTest = idTest, flaCalculations = new FLACalculations() };
-            form.Show(app.DockPanel);
-            Application.DoEvents();
-            return form;
-        }
-
         [Fact]
         public void TwoLogWindowsAreDockedAndClosingOneLeavesTheOther()
         {
             using (var app = new TestApp())
             {
-                frmTest first = ShowLog(app, "GPU1", 1);
-                frmTest second = ShowLog(app, "GPU2", 2);
+                frmTest first = app.AddLog("GPU1", 1, app.FrapsLog(16, 17, 16));
+                frmTest second = app.AddLog("GPU2", 2, app.FrapsLog(20, 21, 20));
                 Assert.Equal(2, app.DockPanel.Contents.Count);
                 Assert.Contains(first, app.DockPanel.Contents);
                 Assert.Contains(second, app.DockPanel.Contents);
