@@ -45,6 +45,7 @@ namespace FLAT {
         private TextBox minimumTextBox;
         private Label maximumLabel;
         private TextBox maximumTextBox;
+        private Label automaticLabel;
         private Button okButton;
         private Button cancelButton;
 
@@ -53,6 +54,7 @@ namespace FLAT {
             this.minimumTextBox = new TextBox();
             this.maximumLabel = new Label();
             this.maximumTextBox = new TextBox();
+            this.automaticLabel = new Label();
             this.okButton = new Button();
             this.cancelButton = new Button();
             this.SuspendLayout();
@@ -85,9 +87,17 @@ namespace FLAT {
             this.maximumTextBox.Size = new Size(130, 20);
             this.maximumTextBox.TabIndex = 1;
             // 
+            // automaticLabel
+            // 
+            this.automaticLabel.AutoSize = true;
+            this.automaticLabel.ForeColor = SystemColors.GrayText;
+            this.automaticLabel.Location = new Point(12, 70);
+            this.automaticLabel.Name = "automaticLabel";
+            this.automaticLabel.Text = "An empty box is an automatic limit.";
+            // 
             // okButton
             // 
-            this.okButton.Location = new Point(64, 78);
+            this.okButton.Location = new Point(64, 96);
             this.okButton.Name = "okButton";
             this.okButton.Size = new Size(75, 23);
             this.okButton.TabIndex = 2;
@@ -97,7 +107,7 @@ namespace FLAT {
             // cancelButton
             // 
             this.cancelButton.DialogResult = DialogResult.Cancel;
-            this.cancelButton.Location = new Point(145, 78);
+            this.cancelButton.Location = new Point(145, 96);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new Size(75, 23);
             this.cancelButton.TabIndex = 3;
@@ -109,11 +119,12 @@ namespace FLAT {
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new Size(232, 113);
+            this.ClientSize = new Size(232, 131);
             this.Controls.Add(this.minimumLabel);
             this.Controls.Add(this.minimumTextBox);
             this.Controls.Add(this.maximumLabel);
             this.Controls.Add(this.maximumTextBox);
+            this.Controls.Add(this.automaticLabel);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.cancelButton);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -103,6 +103,31 @@ namespace FLAT.Tests
                     Step<frmAxes>(d => { fill(d, "0", "100"); Click(d, "cancelButton"); }));
                 Assert.Equal(10, chart.ChartAreas[0].AxisY.Minimum);
                 Assert.Equal(50, chart.ChartAreas[0].AxisY.Maximum);
+
+                // An emptied box gives the automatic limit back.
+                Drive(() => Global.SetAxisY(chart),
+                    Step<frmAxes>(d => { fill(d, "", "50"); Click(d, "okButton"); }));
+                Assert.True(double.IsNaN(chart.ChartAreas[0].AxisY.Minimum));
+            }
+        }
+
+        [Fact]
+        public void SettingsOkAppliesMaxLogsToNewLogAndCancelDiscardsEdits()
+        {
+            using (var app = new TestApp())
+            {
+                string log = app.FrapsLog(16, 17, 16);
+                app.AddLog("GPU1", 1, log);
+                app.AddLog("GPU2", 2, log);
+                var newLog = TestApp.Field<ToolStripButton>(app.Form1, "addLogToolStripButton");
+                Assert.True(newLog.Enabled);
+
+                OpenSettings(app, d => TestApp.Field<NumericUpDown>(d, "maxLogsNumericUpDown").Value = 2, "okButton");
+                Assert.False(newLog.Enabled);
+
+                OpenSettings(app, d => TestApp.Field<NumericUpDown>(d, "maxLogsNumericUpDown").Value = 5, "cancelButton");
+                Assert.Equal(2, Settings.Default.MaxLogs);
+                Assert.False(newLog.Enabled);
             }
         }
 
