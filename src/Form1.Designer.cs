@@ -722,6 +722,7 @@ namespace FLAT
             this.saveAllChartsToolStripMenuItem1.Name = "saveAllChartsToolStripMenuItem1";
             this.saveAllChartsToolStripMenuItem1.Size = new System.Drawing.Size(227, 22);
             this.saveAllChartsToolStripMenuItem1.Text = "Save all charts";
+            this.saveAllChartsToolStripMenuItem1.Click += new System.EventHandler(this.saveAllChartsToolStripMenuItem1_Click);
             // 
             // toolStripSeparator5
             // 

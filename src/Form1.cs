@@ -625,6 +625,35 @@ namespace FLAT
                 _chartRenderLatency.Close();
         }
 
+        /// <summary>
+        /// Each open chart is offered in turn in its own save dialog, under its own file name.
+        /// </summary>
+        private void saveAllChartsToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (Global.IsWndOpened(_chartFrameTime))
+                Global.SaveChart(_chartFrameTime.chart1, frmChartFrameTime.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartFrameRateProcess))
+                Global.SaveChart(_chartFrameRateProcess.chart1, frmChartFrameRateProcess.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartFrameRate))
+                Global.SaveChart(_chartFrameRate.chart1, frmChartFrameRate.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartFrameRateMinMax))
+                Global.SaveChart(_chartFrameRateMinMax.chart1, frmChartFrameRateMinMax.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartFrameRate101))
+                Global.SaveChart(_chartFrameRate101.chart1, frmChartFrameRate101.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartVarStut))
+                Global.SaveChart(_chartVarStut.chart1, frmChartVarStut.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartPercentile))
+                Global.SaveChart(_chartPercentile.chart1, frmChartPercentile.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartTimeSpent))
+                Global.SaveChart(_chartTimeSpent.chart1, frmChartTimeSpent.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartComparableFrameRate))
+                Global.SaveChart(_chartComparableFrameRate.chart1, frmChartComparableFrameRate.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartRenderLatencyProcess))
+                Global.SaveChart(_chartRenderLatencyProcess.chart1, frmChartRenderLatencyProcess.CHART_FILE_NAME);
+            if (Global.IsWndOpened(_chartRenderLatency))
+                Global.SaveChart(_chartRenderLatency.chart1, frmChartRenderLatency.CHART_FILE_NAME);
+        }
+
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (var frmSettings = new frmSettings())

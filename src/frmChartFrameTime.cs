@@ -92,7 +92,7 @@ namespace FLAT {
         public const string CHART_PROPERTY_POS = "ChartFrameTimesPos";
 
         private IContainer components;
-        private Chart chart1;
+        public Chart chart1;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem refreshToolStripMenuItem;
         private ToolStripMenuItem saveChartToolStripMenuItem;

@@ -86,7 +86,7 @@ namespace FLAT {
         public const string CHART_PROPERTY_POS = "ChartRenderLatencyPos";
 
         private IContainer components;
-        private Chart chart1;
+        public Chart chart1;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem refreshToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
