@@ -26,7 +26,31 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; }
     }
 
-    public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement {
+    // Any change to a collection of drawn elements repaints the charts, as the real control
+    // redraws itself when its data changes.
+    public abstract class ChartElementCollection<T> : Collection<T> {
+        protected override void InsertItem(int index, T item) {
+            base.InsertItem(index, item);
+            Chart.OnElementChanged();
+        }
+
+        protected override void SetItem(int index, T item) {
+            base.SetItem(index, item);
+            Chart.OnElementChanged();
+        }
+
+        protected override void RemoveItem(int index) {
+            base.RemoveItem(index);
+            Chart.OnElementChanged();
+        }
+
+        protected override void ClearItems() {
+            base.ClearItems();
+            Chart.OnElementChanged();
+        }
+    }
+
+    public class ChartNamedElementCollection<T> : ChartElementCollection<T> where T : ChartNamedElement {
         public T this[string name] {
             get {
                 T item = this.FirstOrDefault(e => e.Name == name);
@@ -68,8 +92,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Axis {
         // NaN means automatic: the limit is taken from the data when the chart is drawn.
-        public double Minimum { get; set; } = double.NaN;
-        public double Maximum { get; set; } = double.NaN;
+        private double minimum = double.NaN;
+        private double maximum = double.NaN;
+
+        public double Minimum {
+            get { return this.minimum; }
+            set { this.minimum = value; Chart.OnElementChanged(); }
+        }
+
+        public double Maximum {
+            get { return this.maximum; }
+            set { this.maximum = value; Chart.OnElementChanged(); }
+        }
+
         public string Title { get; set; } = "";
         public Font TitleFont { get; set; } = new Font("Microsoft Sans Serif", 8F);
         public Color TitleForeColor { get; set; } = Color.Black;
@@ -130,7 +165,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string AxisLabel { get; set; } = "";
     }
 
-    public class DataPointCollection : Collection<DataPoint> {
+    public class DataPointCollection : ChartElementCollection<DataPoint> {
         public int AddXY(double xValue, double yValue) {
             this.Add(new DataPoint { XValue = xValue, YValues = new[] { yValue } });
             return this.Count - 1;
@@ -157,6 +192,26 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart() {
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             this.BackColor = Color.White;
+            ElementChanged += this.Chart_ElementChanged;
+        }
+
+        // Raised by the collections and axis limits above. Every chart repaints, which is cheap
+        // with the few chart windows FLAT opens.
+        private static event EventHandler ElementChanged;
+
+        internal static void OnElementChanged() {
+            ElementChanged?.Invoke(null, EventArgs.Empty);
+        }
+
+        private void Chart_ElementChanged(object sender, EventArgs e) {
+            if(this.IsHandleCreated)
+                this.Invalidate();
+        }
+
+        protected override void Dispose(bool disposing) {
+            if(disposing)
+                ElementChanged -= this.Chart_ElementChanged;
+            base.Dispose(disposing);
         }
 
         public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
