@@ -75,7 +75,7 @@ namespace FLAT {
         }
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e) {
-            Global.GetForm1().ShowFrameRateResultChart();
+            Global.GetForm1().ShowRenderLatencyChart();
         }
 
         public const string CHART_FILE_NAME = "RenderLatencyChart";
