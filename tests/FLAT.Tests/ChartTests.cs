@@ -61,6 +61,21 @@ namespace FLAT.Tests
         }
 
         [Fact]
+        public void PcLatencyResultRefreshRedrawsThatChartAlone()
+        {
+            using (var app = new TestApp())
+            {
+                frmTest slow = AddSlow(app);
+                app.Form1.ShowRenderLatencyChart();
+                Form chart = TestApp.Field<Form>(app.Form1, "_chartRenderLatency");
+                slow.TestVisible = false;
+                TestApp.Invoke(chart, "refreshToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { chart }, Application.OpenForms.Cast<Form>().Where(f => f.Name.StartsWith("frmChart")));
+                Assert.Empty(TestApp.Field<Chart>(chart, "chart1").Series["Series1"].Points);
+            }
+        }
+
+        [Fact]
         public void ShowChartsInLayoutOpensExactlyTheSavedChartsAtTheirPlaces()
         {
             using (var app = new TestApp())
