@@ -928,7 +928,7 @@ namespace FLAT
         /// paths and any other scheme are ignored, so a status string cannot launch a local file or
         /// program.
         /// </summary>
-        private static void OpenExternalLink(string link)
+        internal static void OpenExternalLink(string link)
         {
             Uri uri;
             if (Uri.TryCreate(link, UriKind.Absolute, out uri) &&

@@ -1,6 +1,5 @@
 namespace FLAT {
     using System;
-    using System.Diagnostics;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -10,12 +9,8 @@ namespace FLAT {
         }
 
         private void downloadLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            // Form1 fills Tag from the version file; as in Form1.OpenExternalLink only an
-            // absolute http or https address is opened, in the default browser.
-            Uri uri;
-            if(Uri.TryCreate(this.downloadLinkLabel.Tag as string, UriKind.Absolute, out uri) &&
-                (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
-                Process.Start(uri.AbsoluteUri);
+            // Form1 fills Tag from the version file; only an http or https address is opened.
+            Form1.OpenExternalLink(this.downloadLinkLabel.Tag as string);
         }
 
         private Label messageLabel;
