@@ -47,6 +47,8 @@ namespace FLAT
             // back on that thread. That is why ShowDialog(this) can be called directly inside it.
             downloadFLATVersion.DownloadStringCompleted += (sendera, ev) =>
             {
+                // The client is released on every path; the result is already held in ev.
+                downloadFLATVersion.Dispose();
                 // Any download failure (offline, DNS, HTTP error) ends the check silently. The
                 // user never sees a message for a failed update check.
                 if (ev.Error != null)
@@ -56,14 +58,18 @@ namespace FLAT
                 // The version file is read line by line. Line 0 is the newest version string, line
                 // 1 is the download link, and every later line is release-note text. The split
                 // uses the local Environment.NewLine, so the file is expected to use CRLF line
-                // endings.
+                // endings. A first line that is not a version ends the check silently.
                 var result = ev.Result.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
                 if (result == null)
                 {
                     return;
                 }
-                Version checkVersion = new Version(result[0]);
+                Version checkVersion;
+                if (!Version.TryParse(result[0], out checkVersion))
+                {
+                    return;
+                }
                 Version executingVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
                 // The dialog opens only when the running build is strictly older. An equal or
                 // newer local version shows nothing.
@@ -914,11 +920,16 @@ namespace FLAT
         }
 
         /// <summary>
-        /// Every navigation inside the banner is cancelled and redirected to the external browser.
-        /// The embedded page is therefore never replaced by a clicked link.
+        /// Every navigation inside the banner, except the load of the banner page itself, is
+        /// cancelled and redirected to the external browser. The embedded page is therefore never
+        /// replaced by a clicked link.
         /// </summary>
         private void webBrowser1_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
+            if (e.Url == new Uri(new Uri(Settings.Default.UpdateServer), "flatadvert.html"))
+            {
+                return;
+            }
             e.Cancel = true;
             OpenExternalLink(webBrowser1.StatusText);
         }

@@ -124,11 +124,11 @@ namespace FLAT
             }
         }
 
+        // One Random serves every call, so calls made close together still get independent colours.
+        private static readonly Random rnd = new Random();
+
         public static Color GetRandomColor()
         {
-            // A new Random is created on every call and seeded from the clock. Calls made close
-            // together can therefore return the same colour.
-            Random rnd = new Random();
             // The choice is limited to dark, saturated colours, which keeps series readable
             // against the light theme's white background.
             KnownColor[] colors = new KnownColor[] {KnownColor.Black, KnownColor.MidnightBlue,KnownColor.Green,KnownColor.Red,KnownColor.DarkMagenta,KnownColor.SaddleBrown,KnownColor.OrangeRed,KnownColor.DeepPink };

@@ -13,6 +13,22 @@ namespace FLAT.Tests
 {
     public class UpdateTests
     {
+        [Fact]
+        public void BannerLoadsItsOwnPageAndCancelsOtherNavigations()
+        {
+            using (var app = new TestApp())
+            {
+                // Mono's WebBrowser has no engine to raise Navigating, so the test raises it.
+                var banner = TestApp.Field<WebBrowser>(app.Form1, "webBrowser1");
+                var page = new WebBrowserNavigatingEventArgs(new Uri(Settings.Default.UpdateServer + "flatadvert.html"), "");
+                var link = new WebBrowserNavigatingEventArgs(new Uri(Settings.Default.UpdateServer + "elsewhere.html"), "");
+                TestApp.Invoke(banner, "OnNavigating", page);
+                TestApp.Invoke(banner, "OnNavigating", link);
+                Assert.False(page.Cancel);
+                Assert.True(link.Cancel);
+            }
+        }
+
         [Theory]
         [InlineData("1.0.0.1", true)]
         [InlineData("1.0.0.0", false)]
