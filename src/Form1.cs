@@ -270,14 +270,12 @@ namespace FLAT
 
         public void ShowVarStutResultChart()
         {
-            // Despite the variable name, this list is ordered by Variability plus Stuttering, not
-            // by average fps.
-            List<int> sortedListByAvgFps = SortedListByVarStut();
+            List<int> sortedListByVarStut = SortedListByVarStut();
             if (_chartVarStut == null || _chartVarStut.IsDisposed)
             {
                 _chartVarStut = new frmChartVarStut();
             }
-            _chartVarStut.CreateChart(title1ToolStripTextBox.Text, title2ToolStripTextBox.Text, sortedListByAvgFps);
+            _chartVarStut.CreateChart(title1ToolStripTextBox.Text, title2ToolStripTextBox.Text, sortedListByVarStut);
             if (_chartVarStut.Visible == false)
             {
                 _chartVarStut.Show(this);
@@ -335,14 +333,12 @@ namespace FLAT
 
         public void ShowComparableFps()
         {
-            // Ordered by the comparable-frame-rate score, not by average fps, despite the variable
-            // name.
-            List<int> sortedListByAvgFps = SortedListByCFR();
+            List<int> sortedListByCFR = SortedListByCFR();
             if (_chartComparableFrameRate == null || _chartComparableFrameRate.IsDisposed)
             {
                 _chartComparableFrameRate = new frmChartComparableFrameRate();
             }
-            _chartComparableFrameRate.CreateChart(title1ToolStripTextBox.Text, title2ToolStripTextBox.Text, sortedListByAvgFps);
+            _chartComparableFrameRate.CreateChart(title1ToolStripTextBox.Text, title2ToolStripTextBox.Text, sortedListByCFR);
             if (_chartComparableFrameRate.Visible == false)
             {
                 _chartComparableFrameRate.Show(this);
