@@ -45,7 +45,7 @@ namespace FLAT
             var downloadFLATVersion = new WebClient();
             // DownloadStringAsync is started from the UI thread, so WebClient raises this handler
             // back on that thread. That is why ShowDialog(this) can be called directly inside it.
-            downloadFLATVersion.DownloadStringCompleted += (sendera, ev) =>
+            downloadFLATVersion.DownloadStringCompleted += (client, ev) =>
             {
                 // The client is released on every path; the result is already held in ev.
                 downloadFLATVersion.Dispose();
@@ -70,7 +70,7 @@ namespace FLAT
                 {
                     return;
                 }
-                Version executingVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Version executingVersion = Assembly.GetExecutingAssembly().GetName().Version;
                 // The dialog opens only when the running build is strictly older. An equal or
                 // newer local version shows nothing.
                 if (executingVersion.CompareTo(checkVersion) < 0)
