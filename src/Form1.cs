@@ -594,7 +594,7 @@ namespace FLAT
         private void closeAllChartsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Nothing is asked when no chart window is open.
-            if (IsSometimeWndOpened() == false)
+            if (IsAnyChartWndOpened() == false)
             {
                 return;
             }
@@ -731,13 +731,13 @@ namespace FLAT
         private int NewIdTest()
         {
             int maxIdTest = 0;
-            foreach (var frmTestTemp in dockPanelMain.Contents)
+            foreach (var content in dockPanelMain.Contents)
             {
-                if (frmTestTemp.DockHandler.Form.GetType() == typeof(frmTest))
+                if (content.DockHandler.Form.GetType() == typeof(frmTest))
                 {
-                    if (((frmTest)(frmTestTemp.DockHandler.Form)).IdTest > maxIdTest)
+                    if (((frmTest)(content.DockHandler.Form)).IdTest > maxIdTest)
                     {
-                        maxIdTest = ((frmTest)(frmTestTemp.DockHandler.Form)).IdTest;
+                        maxIdTest = ((frmTest)(content.DockHandler.Form)).IdTest;
                     }
                 }
             }
@@ -838,11 +838,11 @@ namespace FLAT
         /// </summary>
         public frmTest GetFrmTestByIdTest(int idTest)
         {
-            foreach (var frmTestTemp in dockPanelMain.Contents)
+            foreach (var content in dockPanelMain.Contents)
             {
-                if (frmTestTemp.DockHandler.Form.GetType() == typeof(frmTest) && ((frmTest)(frmTestTemp.DockHandler.Form)).IdTest == idTest)
+                if (content.DockHandler.Form.GetType() == typeof(frmTest) && ((frmTest)(content.DockHandler.Form)).IdTest == idTest)
                 {
-                    return (frmTest)(frmTestTemp.DockHandler.Form);
+                    return (frmTest)(content.DockHandler.Form);
                 }
             }
             return null;
@@ -851,7 +851,7 @@ namespace FLAT
         /// <summary>
         /// Returns true as soon as any chart window is open.
         /// </summary>
-        public bool IsSometimeWndOpened()
+        public bool IsAnyChartWndOpened()
         {
             if (Global.IsWndOpened(_chartFrameTime))
                 return true;
