@@ -140,26 +140,26 @@ namespace FLAT
         // If an error occurred during the saving, the method displays an error message (not the exception).
         public static void SaveChart(Chart chart, string fileName)
         {
-            using (SaveFileDialog svgFile = new SaveFileDialog())
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                svgFile.Filter = "Jpg Files (.jpg)|*.jpg|" +
+                saveFileDialog.Filter = "Jpg Files (.jpg)|*.jpg|" +
                     "Gif Files (.gif)|*.gif|" +
                     "Png Files (.png)|*.png|" +
                     "Bmp Files (.bmp)|*.bmp |" +
                     "All Files (*.*)|*.*";
                 // FilterIndex is 1-based, so 3 preselects PNG. The switch below must follow the
                 // same order as the Filter string.
-                svgFile.FilterIndex = 3;
-                svgFile.FileName = fileName;
+                saveFileDialog.FilterIndex = 3;
+                saveFileDialog.FileName = fileName;
 
                 // Show Save File Dialog
-                if (svgFile.ShowDialog(chart.Parent) == DialogResult.OK)
+                if (saveFileDialog.ShowDialog(chart.Parent) == DialogResult.OK)
                 {
                     // Set image format
                     ImageFormat imageFormat = ImageFormat.Png;
                     // The "All Files" entry (index 5) falls through the switch and saves as PNG
                     // whatever extension was typed.
-                    switch (svgFile.FilterIndex)
+                    switch (saveFileDialog.FilterIndex)
                     {
                         case 1:
                             imageFormat = ImageFormat.Jpeg;
@@ -177,7 +177,7 @@ namespace FLAT
 
                     try
                     {
-                        chart.SaveImage(svgFile.FileName, imageFormat);
+                        chart.SaveImage(saveFileDialog.FileName, imageFormat);
                     }
                     catch (Exception ex)
                     {
