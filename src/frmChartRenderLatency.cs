@@ -12,7 +12,7 @@ namespace FLAT {
             this.chart1_Resize(this.chart1, null);
         }
 
-        public void CreateChart(string title1, string title2, List<int> SortedListByAvgRenderLatency) {
+        public void CreateChart(string title1, string title2, List<int> sortedListOfIdTest) {
             // Re-apply the chart template.
             Global.SetChartTemplate(chart1, Properties.Settings.Default.ChartsTheme);
 
@@ -27,7 +27,7 @@ namespace FLAT {
 
             // Plot the average render latency of each visible test
             int counter = 1;
-            foreach(int i in SortedListByAvgRenderLatency) {
+            foreach(int i in sortedListOfIdTest) {
                 frmTest form = Global.GetForm1().GetFrmTestByIdTest(i);
 
                 // A hidden test uses no slot, so the bars remain at x = 1, 2, 3 … in the order of
