@@ -33,7 +33,7 @@ namespace FLAT {
                 // Hidden tests do not advance counter, so the visible bars stay at x = 1, 2, 3 …
                 // in list order with no gaps.
                 if(form.TestVisible == true) {
-                    chart1.Series["Series1"].Points.AddXY((double)counter, form.flaCalculations.AvgFps);
+                    chart1.Series["Series1"].Points.AddXY(counter, form.flaCalculations.AvgFps);
                     // counter - 1 is the index of the point just added; this holds only because
                     // the points were cleared above and only this loop adds them.
                     chart1.Series["Series1"].Points[counter - 1].Color = form.GpuColor;

@@ -33,7 +33,7 @@ namespace FLAT {
                 // A hidden test uses no slot, so the bars remain at x = 1, 2, 3 … in the order of
                 // the list.
                 if(form.TestVisible == true) {
-                    chart1.Series["Series1"].Points.AddXY((double)counter, form.flaCalculations.AvgRenderLatency);
+                    chart1.Series["Series1"].Points.AddXY(counter, form.flaCalculations.AvgRenderLatency);
                     // counter - 1 indexes the point just added, which relies on the points being
                     // cleared above and on this loop being the only one that adds them.
                     chart1.Series["Series1"].Points[counter - 1].Color = form.GpuColor;

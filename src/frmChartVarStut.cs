@@ -52,7 +52,7 @@ namespace FLAT {
         // keeps one shade that the legend names.
         private void AddBar(string seriesName, int x, double y, Color gpuColor) {
             Series s = chart1.Series[seriesName];
-            int index = s.Points.AddXY((double)x, y);
+            int index = s.Points.AddXY(x, y);
             s.Points[index].Color = Color.FromArgb(s.Color.A, gpuColor);
         }
 
